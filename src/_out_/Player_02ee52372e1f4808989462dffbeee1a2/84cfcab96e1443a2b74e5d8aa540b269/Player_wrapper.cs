@@ -14,7 +14,7 @@ public partial class PlayerWrapper : Wrapper
     [Checker("is holding in left hand", null, null, null, null, null, null, "正在被左手拿取", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "이(가) 다음 객체를 왼손에 들고 있다면", null, null, null, null, null, null, "держит в левой руке", null, null, null, null, null, null, null, null, null, null, null)]
     public bool CheckObjectInLeftHand([SourceTypeContainer(typeof(Wrapper))] dynamic otherObject)
     {
-        if (!Validation.ValidateAndConvert(otherObject, typeof(Wrapper), out var __converted_otherObject))
+        if (!Validation.ValidateAndConvert(otherObject, typeof(Wrapper), out dynamic __converted_otherObject))
         {
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInLeftHand", 0));
             return default;
@@ -26,7 +26,7 @@ public partial class PlayerWrapper : Wrapper
     [Checker("is holding in right hand", null, null, null, null, null, null, "正在被右手拿取", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "이(가) 다음 객체를 오른손에 들고 있다면", null, null, null, null, null, null, "держит в правой руке", null, null, null, null, null, null, null, null, null, null, null)]
     public bool CheckObjectInRightHand([SourceTypeContainer(typeof(Wrapper))] dynamic otherObject)
     {
-        if (!Validation.ValidateAndConvert(otherObject, typeof(Wrapper), out var __converted_otherObject))
+        if (!Validation.ValidateAndConvert(otherObject, typeof(Wrapper), out dynamic __converted_otherObject))
         {
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInRightHand", 0));
             return default;
@@ -43,7 +43,7 @@ public partial class PlayerWrapper : Wrapper
     [Action("teleport to object", null, null, null, null, null, null, "傳送至物件", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "을(를) 다음 객체로 텔레포트", null, null, null, null, null, null, "телепортироваться к объекту", null, null, null, null, null, null, null, null, null, null, null)]
     public void TeleportToObject([SourceTypeContainer(typeof(Wrapper))] dynamic targetObj)
     {
-        if (!Validation.ValidateAndConvert(targetObj, typeof(Wrapper), out var __converted_targetObj))
+        if (!Validation.ValidateAndConvert(targetObj, typeof(Wrapper), out dynamic __converted_targetObj))
         {
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, targetObj, "TeleportToObject", 0));
             return;
