@@ -19,7 +19,7 @@ public partial class PlayerWrapper : Wrapper
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInLeftHand", 0));
             return default;
         }
-        return DebugUtils.ExecuteFunctionWithTryCatch<bool>(() => Player_a24c6dbd.CheckObjectInLeftHand((Wrapper)__converted_otherObject), VarwinObjectDescriptor.gameObject);
+        return DebugUtils.ExecuteFunctionWithTryCatch<bool>(() => _player.CheckObjectInLeftHand((Wrapper)__converted_otherObject), VarwinObjectDescriptor.gameObject);
     }
     
     [CheckerGroup("Hold object")]
@@ -31,13 +31,13 @@ public partial class PlayerWrapper : Wrapper
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInRightHand", 0));
             return default;
         }
-        return DebugUtils.ExecuteFunctionWithTryCatch<bool>(() => Player_a24c6dbd.CheckObjectInRightHand((Wrapper)__converted_otherObject), VarwinObjectDescriptor.gameObject);
+        return DebugUtils.ExecuteFunctionWithTryCatch<bool>(() => _player.CheckObjectInRightHand((Wrapper)__converted_otherObject), VarwinObjectDescriptor.gameObject);
     }
     
     [Action("return to the starting position", null, null, null, null, null, null, "返回初始位置", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "을(를) 시작 위치로 돌려보냄", null, null, null, null, null, null, "вернуть в начальную позицию", null, null, null, null, null, null, null, null, null, null, null)]
     public void TeleportToStartPosition()
     {
-        DebugUtils.ExecuteActionWithTryCatch(() => Player_a24c6dbd.TeleportToStartPosition(), VarwinObjectDescriptor.gameObject);
+        DebugUtils.ExecuteActionWithTryCatch(() => _player.TeleportToStartPosition(), VarwinObjectDescriptor.gameObject);
     }
     
     [Action("teleport to object", null, null, null, null, null, null, "傳送至物件", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "을(를) 다음 객체로 텔레포트", null, null, null, null, null, null, "телепортироваться к объекту", null, null, null, null, null, null, null, null, null, null, null)]
@@ -48,7 +48,7 @@ public partial class PlayerWrapper : Wrapper
             Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, targetObj, "TeleportToObject", 0));
             return;
         }
-        DebugUtils.ExecuteActionWithTryCatch(() => Player_a24c6dbd.TeleportToObject((Wrapper)__converted_targetObj), VarwinObjectDescriptor.gameObject);
+        DebugUtils.ExecuteActionWithTryCatch(() => _player.TeleportToObject((Wrapper)__converted_targetObj), VarwinObjectDescriptor.gameObject);
     }
 #endregion
 }

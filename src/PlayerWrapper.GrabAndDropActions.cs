@@ -28,7 +28,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             }
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-                Player_a24c6dbd.ForceGrabObjectInLeftHand(((Wrapper)__converted_otherObject));
+                _player.ForceGrabObjectInLeftHand(((Wrapper)__converted_otherObject));
             }, VarwinObjectDescriptor.gameObject);
         }
         
@@ -52,7 +52,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             }
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-                Player_a24c6dbd.ForceGrabObjectInRightHand(((Wrapper)__converted_otherObject));
+                _player.ForceGrabObjectInRightHand(((Wrapper)__converted_otherObject));
             }, VarwinObjectDescriptor.gameObject);
         }
      
@@ -72,7 +72,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         [ActionGroup("ForceUngrab")]
         public IEnumerator ForceDropFromBothHands()
         {
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.ForceDropFromBothHands(), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(_player.ForceDropFromBothHands(), VarwinObjectDescriptor.gameObject);
         }
      
         /// <summary>
@@ -90,7 +90,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         [ActionGroup("ForceUngrab")]
         public IEnumerator ForceDropObjectInLeftHand()
         {
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.ForceDropObjectInLeftHand(), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(_player.ForceDropObjectInLeftHand(), VarwinObjectDescriptor.gameObject);
         }
      
         /// <summary>
@@ -108,7 +108,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         [ActionGroup("ForceUngrab")]
         public IEnumerator ForceDropObjectInRightHand()
         {
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.ForceDropObjectInRightHand(), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(_player.ForceDropObjectInRightHand(), VarwinObjectDescriptor.gameObject);
         }
     }
 }

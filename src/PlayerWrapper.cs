@@ -6,11 +6,11 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
     public partial class PlayerWrapper : Wrapper
     {
-        private readonly Player Player_a24c6dbd;
+        private readonly Player _player;
 
         public PlayerWrapper(GameObject gameObject) : base(gameObject)
         {
-            Player_a24c6dbd = gameObject.GetComponent<Player>();
+            _player = gameObject.GetComponent<Player>();
             gameObject.GetComponent<HandsController>().AnyHandCollided += HandsController_1_AnyHandCollidedInvoke;
         }
     }
