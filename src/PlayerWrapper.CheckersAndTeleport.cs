@@ -3,7 +3,6 @@
 using UnityEngine;
 using Varwin;
 using System;
-//Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2 
 {
 public partial class PlayerWrapper : Wrapper

@@ -28,7 +28,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             }
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-                _player.ForceGrabObjectInLeftHand(((Wrapper)__converted_otherObject));
+                _player.ForceGrabObjectInLeftHand((Wrapper)__converted_otherObject);
             }, VarwinObjectDescriptor.gameObject);
         }
         
@@ -52,7 +52,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             }
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-                _player.ForceGrabObjectInRightHand(((Wrapper)__converted_otherObject));
+                _player.ForceGrabObjectInRightHand((Wrapper)__converted_otherObject);
             }, VarwinObjectDescriptor.gameObject);
         }
      
